@@ -12,7 +12,7 @@ public class gascr : MonoBehaviour {
 	GoogleMobileAds.Api.InterstitialAd interstitial;
 	GoogleMobileAds.Api.AdRequest request;
 	bool vunap = false ;
-	bool startap = false ;
+	bool chartboostVideoCached = false ;
 	bool rew = false ;
 
 
@@ -101,10 +101,10 @@ public class gascr : MonoBehaviour {
 	}
 	void didCacheRewardedVideo( CBLocation location )
 	{
-		startap = true ;
+		chartboostVideoCached = true ;
 	}
 	void didFailToLoadRewardedVideo( CBLocation location, CBImpressionError error ){
-		startap = false ;
+		chartboostVideoCached = false ;
 	}
 	void didDisplayInterstitial( CBLocation location ){
 		ChartboostSDK.Chartboost.cacheInterstitial(ChartboostSDK.CBLocation.Default);
@@ -114,7 +114,7 @@ public class gascr : MonoBehaviour {
 	void didCompleteRewardedVideo( CBLocation location, int reward ){
 		PlayerPrefs.SetInt("rewarded",PlayerPrefs.GetInt("rewarded",0) + 1);
 		screencapt("rewarded-" + PlayerPrefs.GetInt("rewarded",0));
-		startap = false ;
+		chartboostVideoCached = false ;
 		ChartboostSDK.Chartboost.cacheRewardedVideo(ChartboostSDK.CBLocation.Default);
 	}
 	public void playsss(){
@@ -127,7 +127,7 @@ public class gascr : MonoBehaviour {
 			screencapt("played");
 			
 		}else{
-			if(startap){
+			if(chartboostVideoCached){
 				ChartboostSDK.Chartboost.showRewardedVideo(ChartboostSDK.CBLocation.Default);
 				screencapt("played");
 
