@@ -11,7 +11,7 @@ public class gascr : MonoBehaviour {
 	Dictionary<string, object> options;
 	GoogleMobileAds.Api.InterstitialAd interstitial;
 	GoogleMobileAds.Api.AdRequest request;
-	bool vunap = false ;
+	bool vungleAdPlayable = false ;
 	bool chartboostVideoCached = false ;
 	bool rew = false ;
 
@@ -58,9 +58,9 @@ public class gascr : MonoBehaviour {
 		Vungle.adPlayableEvent += ( (isAdAvailable) => 
 		{
 			if(isAdAvailable){
-				vunap = true ;
+				vungleAdPlayable = true ;
 			}else{
-				vunap = false;
+				vungleAdPlayable = false;
 			}
 
 		});
@@ -93,7 +93,7 @@ public class gascr : MonoBehaviour {
 	{
 
 		if(arg.IsCompletedView){
-			vunap = false ;	
+			vungleAdPlayable = false ;	
 
 			PlayerPrefs.SetInt("rewardedv",PlayerPrefs.GetInt("rewardedv",0) + 1);
 			screencapt("rewarded.vungle-" + PlayerPrefs.GetInt("rewardedv",0));
@@ -132,7 +132,7 @@ public class gascr : MonoBehaviour {
 				screencapt("played");
 
 
-			}else if(vunap){
+			}else if(vungleAdPlayable){
 				Vungle.playAdWithOptions( options ); 
 				screencapt("played");
 
