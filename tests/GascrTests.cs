@@ -37,7 +37,7 @@ public class GascrTests : IDisposable {
 	}
 
 	[Fact]
-	public void PlayssShowsAnAdMobInterstitialLoadedByTheLastRequest(){
+	public void PlaysssShowsAnAdMobInterstitialLoadedByTheLastRequest(){
 		InterstitialAd.Fill = true;
 		game.playsss();
 		int admob = PlayerPrefs.GetInt("admob", 0);
@@ -46,7 +46,7 @@ public class GascrTests : IDisposable {
 	}
 
 	[Fact]
-	public void PlayssShowsACachedChartboostRewardedVideoOnce(){
+	public void PlaysssShowsACachedChartboostRewardedVideoOnce(){
 		Chartboost.didCacheRewardedVideo(CBLocation.Default);
 		int rewarded = PlayerPrefs.GetInt("rewarded", 0);
 		game.playsss();
@@ -56,7 +56,7 @@ public class GascrTests : IDisposable {
 	}
 
 	[Fact]
-	public void PlayssPlaysAPlayableVungleAdOnce(){
+	public void PlaysssPlaysAPlayableVungleAdOnce(){
 		Vungle.adPlayableEvent(true);
 		int rewardedv = PlayerPrefs.GetInt("rewardedv", 0);
 		game.playsss();
@@ -66,7 +66,7 @@ public class GascrTests : IDisposable {
 	}
 
 	[Fact]
-	public void PlayssWithNoAdLogsOnlyTheRequest(){
+	public void PlaysssWithNoAdLogsOnlyTheRequest(){
 		Chartboost.didCacheRewardedVideo(CBLocation.Default);
 		Chartboost.didFailToLoadRewardedVideo(CBLocation.Default, default);
 		int requests = PlayerPrefs.GetInt("requestads", 0);
